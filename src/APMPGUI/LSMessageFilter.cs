@@ -1,0 +1,65 @@
+using System;
+using System.Windows.Forms;
+using System.Runtime.InteropServices;
+
+namespace APMPGUI {
+    public  class LSMessageFilter : IMessageFilter, IDisposable {
+    
+        private unsafe TLSOwner* m_pLSOwner;
+        private GUIDlgSafe FOwner;
+        
+            public unsafe LSMessageFilter(TLSOwner* pLSOwner, GUIDlgSafe aOwner)
+                {
+                    this.m_pLSOwner=pLSOwner;
+                    if (this.m_pLSOwner!=null)
+                        {
+                            // Paired with the call in ReleaseOwner; a null pointer is never passed
+                            // to either.
+                            Module1.swr(this.m_pLSOwner);
+                        }
+                    this.FOwner=aOwner;
+                }
+            private unsafe void ReleaseOwner()
+                {
+                    if (this.m_pLSOwner!=null)
+                        {
+                            Module1.sws(this.m_pLSOwner);
+                        }
+                    // Clearing the pointer makes a second Dispose do nothing, so the native owner
+                    // is released at most once.
+                    this.m_pLSOwner=null;
+                }
+    [return: MarshalAs(UnmanagedType.U1)]
+            public virtual bool PreFilterMessage(ref Message m)
+                {
+                    bool v;
+                    bool result;
+                    v=false;
+                    // Returning true consumes message 2035 so it reaches no window; every other
+                    // message passes through untouched.
+                    if (m.Msg==2035)
+                        {
+                            v=true;
+                            this.FOwner.DoShowNormal();
+                        }
+                    result=v;
+                    return result;
+                }
+            protected virtual void Dispose(
+            [MarshalAs(UnmanagedType.U1)]
+            bool disposing)
+        {
+            if (disposing)
+            {
+                this.ReleaseOwner();
+            }
+        }
+
+        public void Dispose()
+        {
+            this.Dispose(true);
+            GC.SuppressFinalize(this);
+        }
+        
+    }
+}

@@ -1,0 +1,43 @@
+using System;
+using System.Windows.Forms;
+using APMPGUI;
+
+public class LSMessageFilter : IMessageFilter, IDisposable
+{
+    private GUIDlgCryptIxletra FOwner;
+
+    private unsafe TLSStringList* m_pDropStringList;
+
+    private unsafe TLSOwner* m_pLSOwner;
+
+    private unsafe void ReleaseNativeResources()
+    {
+        if (m_pDropStringList != null)
+        {
+            Module1.swn(m_pDropStringList);
+        }
+        // Clearing each pointer after release makes repeated Dispose calls skip the native release
+        // calls.
+        m_pDropStringList = null;
+        if (m_pLSOwner != null)
+        {
+            Module1.sws(m_pLSOwner);
+        }
+        m_pLSOwner = null;
+    }
+
+    protected virtual void Dispose(bool disposing)
+    {
+        // With false, neither native buffer is released.
+        if (disposing)
+        {
+            ReleaseNativeResources();
+        }
+    }
+
+    public void Dispose()
+    {
+        Dispose(true);
+        GC.SuppressFinalize(this);
+    }
+}
