@@ -10,6 +10,27 @@ public class LSMessageFilter : IMessageFilter, IDisposable
 
     private unsafe TLSOwner* m_pLSOwner;
 
+    public unsafe LSMessageFilter(TLSOwner* pLSOwner, TLSStringList* pDropStringList, GUIDlgCryptIxletra aOwner)
+    {
+        m_pLSOwner = pLSOwner;
+        if (m_pLSOwner != null)
+        {
+            Module1.swr(m_pLSOwner);
+        }
+        m_pDropStringList = pDropStringList;
+        FOwner = aOwner;
+    }
+
+    public virtual bool PreFilterMessage(ref Message m)
+    {
+        if (m.Msg == 2035)
+        {
+            FOwner.DoShowNormal();
+            return true;
+        }
+        return false;
+    }
+
     private unsafe void ReleaseNativeResources()
     {
         if (m_pDropStringList != null)

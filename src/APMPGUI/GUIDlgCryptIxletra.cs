@@ -1,0 +1,4 @@
+namespace APMPGUI {
+    public  class GUIDlgCryptIxletra : GUIDlgSafe {
+    }
+}

@@ -1,0 +1,6 @@
+namespace APMPGUI {
+    // The native owner; RefCount is the references held on it.
+    public struct TLSOwner {
+        public int RefCount;
+    }
+}
