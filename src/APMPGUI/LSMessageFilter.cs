@@ -32,18 +32,14 @@ namespace APMPGUI {
     [return: MarshalAs(UnmanagedType.U1)]
             public virtual bool PreFilterMessage(ref Message m)
                 {
-                    bool v;
-                    bool result;
-                    v=false;
                     // Returning true consumes message 2035 so it reaches no window; every other
                     // message passes through untouched.
                     if (m.Msg==2035)
                         {
-                            v=true;
                             this.FOwner.DoShowNormal();
+                            return true;
                         }
-                    result=v;
-                    return result;
+                    return false;
                 }
             protected virtual void Dispose(
             [MarshalAs(UnmanagedType.U1)]
