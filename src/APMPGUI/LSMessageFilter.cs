@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using System.Runtime.InteropServices;
 
 namespace APMPGUI {
     public  class LSMessageFilter : IMessageFilter, IDisposable {
@@ -29,7 +28,6 @@ namespace APMPGUI {
                     // is released at most once.
                     this.m_pLSOwner=null;
                 }
-    [return: MarshalAs(UnmanagedType.U1)]
             public virtual bool PreFilterMessage(ref Message m)
                 {
                     // Returning true consumes message 2035 so it reaches no window; every other
@@ -42,7 +40,6 @@ namespace APMPGUI {
                     return false;
                 }
             protected virtual void Dispose(
-            [MarshalAs(UnmanagedType.U1)]
             bool disposing)
         {
             if (disposing)
