@@ -15,7 +15,7 @@ public class LSMessageFilter : IMessageFilter, IDisposable
         m_pLSOwner = pLSOwner;
         if (m_pLSOwner != null)
         {
-            Module1.swr(m_pLSOwner);
+            NativeRefs.AddOwnerRef(m_pLSOwner);
         }
         m_pDropStringList = pDropStringList;
         FOwner = aOwner;
@@ -35,14 +35,14 @@ public class LSMessageFilter : IMessageFilter, IDisposable
     {
         if (m_pDropStringList != null)
         {
-            Module1.swn(m_pDropStringList);
+            NativeRefs.ReleaseStringListRef(m_pDropStringList);
         }
         // Clearing each pointer after release makes repeated Dispose calls skip the native release
         // calls.
         m_pDropStringList = null;
         if (m_pLSOwner != null)
         {
-            Module1.sws(m_pLSOwner);
+            NativeRefs.ReleaseOwnerRef(m_pLSOwner);
         }
         m_pLSOwner = null;
     }

@@ -14,7 +14,7 @@ namespace APMPGUI {
                         {
                             // Paired with the call in ReleaseOwner; a null pointer is never passed
                             // to either.
-                            Module1.swr(this.m_pLSOwner);
+                            NativeRefs.AddOwnerRef(this.m_pLSOwner);
                         }
                     this.FOwner=aOwner;
                 }
@@ -22,7 +22,7 @@ namespace APMPGUI {
                 {
                     if (this.m_pLSOwner!=null)
                         {
-                            Module1.sws(this.m_pLSOwner);
+                            NativeRefs.ReleaseOwnerRef(this.m_pLSOwner);
                         }
                     // Clearing the pointer makes a second Dispose do nothing, so the native owner
                     // is released at most once.

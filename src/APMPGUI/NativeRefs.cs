@@ -1,15 +1,15 @@
 namespace APMPGUI {
-    public static class Module1 {
+    public static class NativeRefs {
     
-            public static unsafe void swr(TLSOwner* pLSOwner)
+            public static unsafe void AddOwnerRef(TLSOwner* pLSOwner)
                 {
                     pLSOwner->RefCount++;
                 }
-            public static unsafe void sws(TLSOwner* pLSOwner)
+            public static unsafe void ReleaseOwnerRef(TLSOwner* pLSOwner)
                 {
                     pLSOwner->RefCount--;
                 }
-            public static unsafe void swn(TLSStringList* pStringList)
+            public static unsafe void ReleaseStringListRef(TLSStringList* pStringList)
                 {
                     pStringList->RefCount--;
                 }
